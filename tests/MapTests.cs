@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using N64mapconverter.domain.constants;
 using Xunit;
 
 namespace N64mapconverter.Tests
@@ -60,6 +61,12 @@ namespace N64mapconverter.Tests
 			Assert.Contains("short.map", ex.Message);
 			Assert.Contains("8192", ex.Message);
 			Assert.False(controller.MapsLoaded());
+			Assert.False(controller.IsClearSpaceOK());
+
+			// A start that found no template.ini fails every pair.
+			ProgramConstants.appPath = dir;
+			controller.startupcheck();
+			LoadPair("a", Pc, N64);
 			Assert.False(controller.IsClearSpaceOK());
 		}
 
