@@ -126,10 +126,12 @@ namespace N64mapconverter.domain
 			Boolean noConflict = true;
 			for (Int32 i = 0; i < MAP_SIZE / 2; i++)
 			{
-				Int32 pc;
-				if (!scan.TryGetValue(Cell(mapN64, i), out pc))
-					scan[Cell(mapN64, i)] = Cell(mapBin, i);
-				else if (pc != Cell(mapBin, i))
+				Int32 n64 = Cell(mapN64, i);
+				Int32 pc = Cell(mapBin, i);
+				Int32 held;
+				if (!scan.TryGetValue(n64, out held))
+					scan[n64] = pc;
+				else if (held != pc)
 					noConflict = false;
 			}
 			return noConflict;
