@@ -126,7 +126,7 @@ namespace N64mapconverter
 		{
 			String message = Convert.ToString(((Object[])o)[0]);
 			MessageBoxIcon icon = (MessageBoxIcon)((Object[])o)[1];
-			MessageBox.Show(this, Convert.ToString(message), Text,
+			MessageBox.Show(this, message, Text,
 					MessageBoxButtons.OK, icon);
 		}
 
