@@ -234,8 +234,8 @@ namespace N64mapconverter
 
 		private void btnScanMap_Click(object sender, EventArgs e)
 		{
-			Boolean causesFixed = domainController.ScanMaps();
-			if (!causesFixed)
+			Boolean noConflict = domainController.ScanMaps();
+			if (!noConflict)
 			{
 				MessageBox.Show(this, "Conflict in scan results!", Text,
 						MessageBoxButtons.OK, MessageBoxIcon.Warning);
